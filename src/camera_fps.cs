@@ -1,0 +1,84 @@
+using UnityEngine;
+using System.Collections;
+
+/// <summary>
+/// First-person version of the race camera, following "jogador_fps(Clone)".
+/// </summary>
+public class camera_fps : MonoBehaviour {
+
+	public GameObject carro;
+	
+	public Vector3 posicao;
+	
+	public GameObject pos;
+	public GameObject posHarley;
+
+	public GameObject motoAmarela;
+	public GameObject motoVermelha;
+	public GameObject motoBranca;
+	public GameObject motoAzul;
+	public GameObject motoPreta;
+
+	
+	
+	public int modeloMoto;
+
+	public GameObject clicktocontinue;
+
+	public GameObject ads;
+
+	public bool viuPropaganda;
+
+
+
+	void Start () {
+		
+		Instantiate (motoAmarela, pos.transform.position, pos.transform.rotation);
+		
+		
+		// The camera's starting position becomes the offset it keeps from the rider.
+		posicao = transform.position;
+		carro = GameObject.Find("jogador_fps(Clone)");
+		
+	}
+	
+	public void Update () {
+		
+		transform.position = carro.transform.position + posicao;
+
+
+
+		// viuPropaganda makes the ending sequence start only once, even though "bateu" stays
+		// "true".
+		if(PlayerPrefs.GetString("bateu") =="true" && viuPropaganda == false)
+		{
+
+			viuPropaganda = true;
+
+			StartCoroutine ("terminarfase"); 
+	
+
+		}
+		
+	}
+
+
+
+	/// <summary>
+	/// After a 2 s pause for the crash, the ad is spawned, and 1 s later the "final" scene loads.
+	/// </summary>
+	public IEnumerator terminarfase(){
+
+		yield return new WaitForSeconds(2);
+
+	Instantiate (ads, transform.position, transform.rotation);
+		
+		yield return new WaitForSeconds(1);
+		
+		
+		Application.LoadLevel("final");
+		
+		
+	}
+	
+}
