@@ -24,6 +24,9 @@ public class camera : MonoBehaviour {
 	public bool viuPropaganda;
 
 	void Start () {
+
+		// final_cena's "play again" loads the level stored here.
+		PlayerPrefs.SetString("faseJogada", Application.loadedLevelName);
 	
 		clicktocontinue.gameObject.SetActive(false);
 

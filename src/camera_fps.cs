@@ -32,6 +32,9 @@ public class camera_fps : MonoBehaviour {
 
 
 	void Start () {
+
+		// final_cena's "play again" loads the level stored here.
+		PlayerPrefs.SetString("faseJogada", Application.loadedLevelName);
 		
 		Instantiate (motoAmarela, pos.transform.position, pos.transform.rotation);
 		

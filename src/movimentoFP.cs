@@ -39,6 +39,20 @@ public class movimentoFP : MonoBehaviour
 
     public virtual void FixedUpdate()
     {
+        // The throttle buttons store "acelerando"; only the coroutine it names drives deslocamento.
+        if (PlayerPrefs.GetString("acelerando") != acelerarBool)
+        {
+            StopCoroutine("acelerar");
+            StopCoroutine("desacelerar");
+            StopCoroutine("freiar");
+            acelerarBool = PlayerPrefs.GetString("acelerando");
+            if (acelerarBool == "true")
+                StartCoroutine("acelerar");
+            if (acelerarBool == "false")
+                StartCoroutine("desacelerar");
+            if (acelerarBool == "freiar")
+                StartCoroutine("freiar");
+        }
         // Movement only runs while "bateu" is "false". hudTempo sets it to "true" when the time
         // runs out.
         if (PlayerPrefs.GetString("bateu") == "false")

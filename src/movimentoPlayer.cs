@@ -41,12 +41,27 @@ public class movimentoPlayer : MonoBehaviour
 		PlayerPrefs.SetInt("posicao_jogador", 100);
 		PlayerPrefs.SetInt("speeds",0);
 		Effect = GameObject.FindWithTag("SpeedEffect");
-		StartCoroutine(acelerar());
+		// The race starts accelerating; started by name so that the throttle buttons can stop it.
+		acelerarBool = "true";
+		PlayerPrefs.SetString("acelerando", acelerarBool);
+		StartCoroutine("acelerar");
 
 	}
 
 	void FixedUpdate()
 	{
+		// The throttle buttons store "acelerando"; only the coroutine it names drives deslocamento.
+		if(PlayerPrefs.GetString("acelerando") != acelerarBool)
+		{
+			StopCoroutine("acelerar");
+			StopCoroutine("desacelerar");
+			StopCoroutine("freiar");
+			acelerarBool = PlayerPrefs.GetString("acelerando");
+			if(acelerarBool == "true") StartCoroutine("acelerar");
+			if(acelerarBool == "false") StartCoroutine("desacelerar");
+			if(acelerarBool == "freiar") StartCoroutine("freiar");
+		}
+
 		if(PlayerPrefs.GetString("bateu") == "false")
 		{
 			posAtual = horizontal;
