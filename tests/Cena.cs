@@ -38,6 +38,29 @@ public abstract class Cena
 		return box.gameObject.AddComponent<T>();
 	}
 
+	/// <summary>Moves the rider off and back onto z, so that a trigger there is touched again.</summary>
+	protected static void Touch(GameObject rider, float z = 0)
+	{
+		rider.transform.position = new Vector3(0, 0, -1000);
+		Run(0.05f);
+		rider.transform.position = new Vector3(0, 0, z);
+		Run(0.05f);
+	}
+
+	/// <summary>How many times the sign comes on while that many seconds run.</summary>
+	protected static int Blinks(GameObject sign, float seconds)
+	{
+		int shows = 0;
+		for (bool was = sign.activeSelf; seconds > 0; seconds -= PlayerLoop.frameTime, was = sign.activeSelf)
+		{
+			PlayerLoop.Frame();
+			if (sign.activeSelf && !was) shows++;
+		}
+		return shows;
+	}
+
+	protected static void Near(Vector3 expected, Vector3 actual) => Assert.True((expected - actual).magnitude < 0.01f, "was " + actual);
+
 	/// <summary>Fills the thirty digit fields c0 to u9 with objects that have a renderer.</summary>
 	protected static void Digits(object display)
 	{

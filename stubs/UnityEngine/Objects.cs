@@ -111,11 +111,7 @@ namespace UnityEngine
 		/// <summary>Calls the named method, with value as its argument, on every script of the object.</summary>
 		public void SendMessage(string methodName, object value, SendMessageOptions options)
 		{
-			var received = false;
-			foreach (var b in components.OfType<MonoBehaviour>().ToList())
-				received |= PlayerLoop.Message(b, methodName, value);
-			if (!received && options == SendMessageOptions.RequireReceiver)
-				Console.Error.WriteLine("SendMessage " + methodName + " has no receiver!");
+			foreach (var b in components.OfType<MonoBehaviour>().ToList()) PlayerLoop.Message(b, methodName, value);
 		}
 	}
 
