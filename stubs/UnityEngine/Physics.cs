@@ -80,7 +80,7 @@ namespace UnityEngine
 		public static bool Raycast(Ray ray, out RaycastHit hitInfo)
 		{
 			hitInfo = default;
-			foreach (var c in PlayerLoop.Live().SelectMany(g => g.components.OfType<Collider>()))
+			foreach (var c in PlayerLoop.LiveComponents<Collider>())
 				if (c.Crossed(ray, out var d) && (hitInfo.transform == null || d < hitInfo.distance))
 					hitInfo = new RaycastHit { transform = c.transform, distance = d };
 			return hitInfo.transform != null;
