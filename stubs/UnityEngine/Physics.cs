@@ -1,6 +1,5 @@
 // Stand-in for Unity's engine, not the engine itself: box colliders, rigidbodies, rays and the
 // camera's screen rays, with no real physics. The PlayerLoop moves the bodies and sends the triggers.
-using System.Linq;
 
 namespace UnityEngine
 {
