@@ -137,6 +137,8 @@ public class movimentoFP : MonoBehaviour
     {
         if (other.tag == "speed")
             StartCoroutine_Auto(boost());
+        // The engine calls only this handler, so it hands the touch on to the crash one.
+        OntriggerEnter(other);
     }
 
     public virtual void direita()

@@ -110,16 +110,16 @@ public class score_ativar : MonoBehaviour {
 
 		resultado=PlayerPrefs.GetInt("rings");
 
-		// Each branch hides only the digit just below its own, with 0 hiding 9. The display
-		// therefore stays correct only while the count rises by one step at a time.
+		// Each branch hides its whole column before showing one digit, so a drop or a jump of
+		// several coins leaves no old digit lit.
 		if(resultado>=0 && resultado<=99){
-			c9.transform.renderer.enabled=false;
+			zerarCentenas();
 			c0.transform.renderer.enabled=true;
 			dezenas(resultado);
 		}
 
 		if(resultado>=100 && resultado<=199){
-			c0.transform.renderer.enabled=false;
+			zerarCentenas();
 			c1.transform.renderer.enabled=true;
 			provisorio=resultado-100;
 			dezenas(provisorio);
@@ -127,7 +127,7 @@ public class score_ativar : MonoBehaviour {
 			}
 		
 		if(resultado>=200 && resultado<=299){
-			c1.transform.renderer.enabled=false;
+			zerarCentenas();
 			c2.transform.renderer.enabled=true;
 			provisorio=resultado-200;
 			dezenas(provisorio);
@@ -136,42 +136,42 @@ public class score_ativar : MonoBehaviour {
 		// From here on the hundreds are subtracted from resultado itself, so the branches after
 		// this one test the reduced value.
 		if(resultado>=300 && resultado<=399){
-			c2.transform.renderer.enabled=false;
+			zerarCentenas();
 			c3.transform.renderer.enabled=true;
 			resultado=resultado-300;
 			dezenas(resultado);
 			}
 		
 		if(resultado>=400 && resultado<=499){
-			c3.transform.renderer.enabled=false;
+			zerarCentenas();
 			c4.transform.renderer.enabled=true;
 			resultado=resultado-400;
 			dezenas(resultado);
 		}
 		
 		if(resultado>=500 && resultado<=599){
-			c4.transform.renderer.enabled=false;
+			zerarCentenas();
 			c5.transform.renderer.enabled=true;
 			resultado=resultado-500;
 			dezenas(resultado);
 			}
 		
 		if(resultado>=600 && resultado<=699){
-			c5.transform.renderer.enabled=false;
+			zerarCentenas();
 			c6.transform.renderer.enabled=true;
 			resultado=resultado-600;
 			dezenas(resultado);
 		}
 		
 		if(resultado>=700 && resultado<=799){
-			c6.transform.renderer.enabled=false;
+			zerarCentenas();
 			c7.transform.renderer.enabled=true;
 			resultado=resultado-700;
 			dezenas(resultado);
 			}
 		
 		if(resultado>=800 && resultado<=899){
-			c7.transform.renderer.enabled=false;
+			zerarCentenas();
 			c8.transform.renderer.enabled=true;
 			resultado=resultado-800;
 			dezenas(resultado);
@@ -179,7 +179,7 @@ public class score_ativar : MonoBehaviour {
 		
 		// Counts below 0 or above 999 match no branch and leave the previous digits on screen.
 		if(resultado>=900 && resultado<=999){
-			c8.transform.renderer.enabled=false;
+			zerarCentenas();
 			c9.transform.renderer.enabled=true;
 			resultado=resultado-900;
 			dezenas(resultado);
@@ -194,7 +194,7 @@ public class score_ativar : MonoBehaviour {
 	public void dezenas(int dezena){
 
 		if(dezena>=0 && dezena<=9){
-			d9.transform.renderer.enabled=false;
+			zerarDezena();
 			d0.transform.renderer.enabled=true;
 			unidade=dezena;
 		unidades(unidade);
@@ -202,14 +202,14 @@ public class score_ativar : MonoBehaviour {
 		}
 
 		if(dezena>=10 && dezena<=19){
-			d0.transform.renderer.enabled=false;
+			zerarDezena();
 			d1.transform.renderer.enabled=true;
 			unidade=dezena-10;
 		unidades(unidade);
 		}
 
 		if(dezena>=20 && dezena<=29){
-			d1.transform.renderer.enabled=false;
+			zerarDezena();
 			d2.transform.renderer.enabled=true;
 			unidade=dezena-20;
 		unidades(unidade);
@@ -217,49 +217,49 @@ public class score_ativar : MonoBehaviour {
 
 		if(dezena>=30 && dezena<=39){
 
-			d2.transform.renderer.enabled=false;
+			zerarDezena();
 			d3.transform.renderer.enabled=true;
 			unidade=dezena-30;
 		unidades(unidade);
 		}
 
 		if(dezena>=40 && dezena<=49){
-			d3.transform.renderer.enabled=false;
+			zerarDezena();
 			d4.transform.renderer.enabled=true;
 			unidade=dezena-40;
 		unidades(unidade);
 		}
 
 		if(dezena>=50 && dezena<=59){
-			d4.transform.renderer.enabled=false;
+			zerarDezena();
 			d5.transform.renderer.enabled=true;
 			unidade=dezena-50;
 		unidades(unidade);
 		}
 
 		if(dezena>=60 && dezena<=69){
-			d5.transform.renderer.enabled=false;
+			zerarDezena();
 			d6.transform.renderer.enabled=true;
 			unidade=dezena-60;
 		unidades(unidade);
 		}
 
 		if(dezena>=70 && dezena<=79){
-			d6.transform.renderer.enabled=false;
+			zerarDezena();
 			d7.transform.renderer.enabled=true;
 			unidade=dezena-70;
 		unidades(unidade);
 		}
 
 		if(dezena>=80 && dezena<=89){
-			d7.transform.renderer.enabled=false;
+			zerarDezena();
 			d8.transform.renderer.enabled=true;
 			unidade=dezena-80;
 		unidades(unidade);
 		}
 
 		if(dezena>=90 && dezena<=99){
-			d8.transform.renderer.enabled=false;
+			zerarDezena();
 			d9.transform.renderer.enabled=true;
 			unidade=dezena-90;
 		unidades(unidade);
@@ -275,55 +275,100 @@ public class score_ativar : MonoBehaviour {
 
 
 		if(unidad==0){
-			u9.transform.renderer.enabled=false;
+			zerarUnidade();
 			u0.transform.renderer.enabled=true;
 		}
 
 		if(unidad==1){
-			u0.transform.renderer.enabled=false;
+			zerarUnidade();
 			u1.transform.renderer.enabled=true;
 		}
 
 		if(unidad==2){
-			u1.transform.renderer.enabled=false;
+			zerarUnidade();
 			u2.transform.renderer.enabled=true;
 		}
 
 		if(unidad==3){
-			u2.transform.renderer.enabled=false;
+			zerarUnidade();
 			u3.transform.renderer.enabled=true;
 		}
 
 		if(unidad==4){
-			u3.transform.renderer.enabled=false;
+			zerarUnidade();
 			u4.transform.renderer.enabled=true;
 		}
 
 		if(unidad==5){
-			u4.transform.renderer.enabled=false;
+			zerarUnidade();
 			u5.transform.renderer.enabled=true;
 		}
 
 		if(unidad==6){
-			u5.transform.renderer.enabled=false;
+			zerarUnidade();
 			u6.transform.renderer.enabled=true;
 		}
 
 		if(unidad==7){
-			u6.transform.renderer.enabled=false;
+			zerarUnidade();
 			u7.transform.renderer.enabled=true;
 		}
 
 		if(unidad==8){
-			u7.transform.renderer.enabled=false;
+			zerarUnidade();
 			u8.transform.renderer.enabled=true;
 		}
 
 		if(unidad==9){
-			u8.transform.renderer.enabled=false;
+			zerarUnidade();
 			u9.transform.renderer.enabled=true;
 		}
 	
+	}
+
+	/// <summary>
+	/// Hides the whole hundreds column; zerarDezena and zerarUnidade do the same for theirs.
+	/// </summary>
+	public void zerarCentenas(){
+
+		c0.transform.renderer.enabled=false;
+		c1.transform.renderer.enabled=false;
+		c2.transform.renderer.enabled=false;
+		c3.transform.renderer.enabled=false;
+		c4.transform.renderer.enabled=false;
+		c5.transform.renderer.enabled=false;
+		c6.transform.renderer.enabled=false;
+		c7.transform.renderer.enabled=false;
+		c8.transform.renderer.enabled=false;
+		c9.transform.renderer.enabled=false;
+	}
+
+	public void zerarDezena(){
+
+		d0.transform.renderer.enabled=false;
+		d1.transform.renderer.enabled=false;
+		d2.transform.renderer.enabled=false;
+		d3.transform.renderer.enabled=false;
+		d4.transform.renderer.enabled=false;
+		d5.transform.renderer.enabled=false;
+		d6.transform.renderer.enabled=false;
+		d7.transform.renderer.enabled=false;
+		d8.transform.renderer.enabled=false;
+		d9.transform.renderer.enabled=false;
+	}
+
+	public void zerarUnidade(){
+
+		u0.transform.renderer.enabled=false;
+		u1.transform.renderer.enabled=false;
+		u2.transform.renderer.enabled=false;
+		u3.transform.renderer.enabled=false;
+		u4.transform.renderer.enabled=false;
+		u5.transform.renderer.enabled=false;
+		u6.transform.renderer.enabled=false;
+		u7.transform.renderer.enabled=false;
+		u8.transform.renderer.enabled=false;
+		u9.transform.renderer.enabled=false;
 	}
 
 

@@ -148,7 +148,7 @@ public class Corrida : Cena
 	}
 
 	[Fact]
-	public void MovimentoFP_RunsSteersByTheButtonsAndStopsAfterACrash()
+	public void MovimentoFP_RunsSteersByTheButtonsStopsAfterACrashAndPlaysItOnAnObstacle()
 	{
 		var botoes = Add<acelerarDesacelerar_fps>();
 		var moto = Rider(0, "jogador_fps(Clone)").AddComponent<movimentoFP>();
@@ -165,6 +165,12 @@ public class Corrida : Cena
 		var z = moto.transform.position.z;
 		Run(0.5f);
 		Assert.Equal(z, moto.transform.position.z);
+		var obstaculo = Obj("obstaculo").AddComponent<BoxCollider>();
+		obstaculo.isTrigger = true;
+		obstaculo.gameObject.tag = "obs";
+		obstaculo.transform.position = moto.transform.position;
+		Run(0.05f);
+		Assert.Equal("crash", moto.animation.playing);
 	}
 
 	[Fact]

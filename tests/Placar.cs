@@ -91,7 +91,7 @@ public class Placar : Cena
 	}
 
 	[Fact]
-	public void ScoreAtivar_ShowsTheRingsAsDigitsFromZero()
+	public void ScoreAtivar_ShowsTheRingsAsDigitsFromZeroAsTheyRiseOrDrop()
 	{
 		PlayerPrefs.SetInt("rings", 9);
 		var score = Add<score_ativar>();
@@ -104,6 +104,12 @@ public class Placar : Cena
 			Run(0.05f);
 		}
 		Assert.Equal("c0 d1 u2", Shown(score));
+		PlayerPrefs.SetInt("rings", 247);
+		Run(0.05f);
+		Assert.Equal("c2 d4 u7", Shown(score));
+		PlayerPrefs.SetInt("rings", 0);
+		Run(0.05f);
+		Assert.Equal("c0 d0 u0", Shown(score));
 	}
 
 	[Fact]
