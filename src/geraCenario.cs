@@ -23,10 +23,9 @@ public class geraCenario : MonoBehaviour
     /// </summary>
     public virtual void OnTriggerEnter(Collider other)
     {
-        bool flag = true;
         // The removal check runs before the spawn, so the touch that arms podeDestruir does not
         // also destroy the piece.
-        if (other.tag == "jogador" && podeDestruir == flag)
+        if (other.tag == "jogador" && podeDestruir)
             UnityEngine.Object.Destroy(gameObject);
         if (other.tag == "jogador" && !podeDestruir)
         {

@@ -26,15 +26,14 @@ public class ligarCenario : MonoBehaviour
     /// </summary>
     public virtual void OnTriggerEnter(Collider other)
     {
-        bool flag = true;
         // The reset runs before the move check, so a re-armed piece is moved again within the same
         // call. Every player touch moves novoCenario.
-        if (other.tag == "jogador" && podeDestruir == flag)
+        if (other.tag == "jogador" && podeDestruir)
         {
             podeCriar = true;
             podeDestruir = false;
         }
-        if (other.tag == "jogador" && podeCriar == flag)
+        if (other.tag == "jogador" && podeCriar)
         {
             podeCriar = false;
             novoCenario.transform.position = posGera.transform.position;

@@ -22,10 +22,9 @@ public class pause : MonoBehaviour
 	/// </summary>
 	public  void pauseunpause()
 	{
-		bool pausado = true;
 		isPaused = !isPaused;
 		
-		if (isPaused == pausado)
+		if (isPaused)
 		{
 			Instantiate(ads, transform.position, transform.rotation);
 
