@@ -41,7 +41,7 @@ public class hudTempo : MonoBehaviour
     public GameObject u7;
     public GameObject u8;
     public GameObject u9;
-    public int @record;
+    public int record;
     public int resultado;
     public int unidade;
     public int provisorio;

@@ -27,7 +27,6 @@ public class menu : MonoBehaviour
         if (Input.GetMouseButtonDown(0))
         {
             RaycastHit raycastHit;
-            raycastHit = default(RaycastHit);
             var ray = Camera.main.ScreenPointToRay(Input.mousePosition);
             if (Physics.Raycast(ray, out raycastHit))
             {

@@ -95,7 +95,7 @@ public class movimentoFP : MonoBehaviour
     public virtual IEnumerator desacelerar()
     {
         // Slowing stops at 0.3, or as soon as a boost is active.
-        while (!(deslocamento <= 0.3f) && !boostBool)
+        while (deslocamento > 0.3f && !boostBool)
         {
             yield return new WaitForSeconds(0.001f);
             deslocamento -= 0.001f;
@@ -145,13 +145,13 @@ public class movimentoFP : MonoBehaviour
     {
         // The check runs before the step, so steering goes 0, 0.4, 0.8, 1.2 and then stops.
         // esquerda likewise stops at -1.2.
-        if (!(horizontal >= 1))
+        if (horizontal < 1)
             horizontal += 0.4f;
     }
 
     public virtual void esquerda()
     {
-        if (!(horizontal <= -1))
+        if (horizontal > -1)
             horizontal -= 0.4f;
     }
 
