@@ -11,8 +11,6 @@ public class fimGame : MonoBehaviour
     public GameObject camera2;
     public AudioClip fim;
 
-    public fimGame() { }
-
     public virtual void Start()
     {
         // Kept off until the player reaches the finish trigger.

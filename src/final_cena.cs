@@ -17,8 +17,6 @@ public class final_cena : MonoBehaviour
     public int calcular;
     public string modeloMoto;
 
-    public final_cena() { }
-
     public virtual void Start()
     {
         // The bike model picks the payout multiplier below.

@@ -11,8 +11,6 @@ public class geraCenario : MonoBehaviour
     public GameObject posGer;
     public bool podeDestruir;
 
-    public geraCenario() { }
-
     public virtual void Start()
     {
     }

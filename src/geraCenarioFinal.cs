@@ -14,8 +14,6 @@ public class geraCenarioFinal : MonoBehaviour
     public GameObject posGer;
     public int escolhaFase;
 
-    public geraCenarioFinal() { }
-
     public virtual void Start()
     {
         // The integer Range excludes its upper bound, so this picks 1 to 30.

@@ -49,8 +49,6 @@ public class hudTempo : MonoBehaviour
     public AudioClip gameOver;
     public bool acabou;
 
-    public hudTempo() { }
-
     /// <summary>
     /// Every digit starts hidden until the first tick draws one per column.
     /// </summary>

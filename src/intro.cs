@@ -9,8 +9,6 @@ public class intro : MonoBehaviour
 {
     public int escolhaFase;
 
-    public intro() { }
-
     public virtual void Start()
     {
         // The integer Range excludes 150, so values run 1–149: 50 for menu1, 50 for menu2 and 49

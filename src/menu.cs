@@ -11,8 +11,6 @@ public class menu : MonoBehaviour
     public GameObject fade;
     public GameObject propaganda;
 
-    public menu() { }
-
     public virtual void Start()
     {
         StartCoroutine_Auto(inicia());

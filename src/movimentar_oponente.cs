@@ -14,8 +14,6 @@ public class movimentar_oponente : MonoBehaviour
     public int indicePos;
     public AudioClip ultrapassou;
 
-    public movimentar_oponente() { }
-
     public virtual void Start()
     {
         // Needs an object named "gerenciadorRank" with that component in the scene. Otherwise

@@ -24,8 +24,6 @@ public class movimentoFP : MonoBehaviour
     public bool boostBool;
     public GameObject Effect;
 
-    public movimentoFP() { }
-
     public virtual void Start()
     {
         // Resets the crash flag, the positions to 100 and the speeds to 0 at the start of each
