@@ -22,14 +22,14 @@ public class ring : MonoBehaviour
 			// Only the renderer is hidden, so the trigger still counts entries during the 2-second
 			// wait.
 			transform.renderer.enabled = false;
-			StartCoroutine(stuff());
+			StartCoroutine(reaparecer());
 
 		}
 		
 	}
 	
 	
-	IEnumerator stuff ()
+	IEnumerator reaparecer ()
 	{
 		audio.PlayOneShot(colect);
 
