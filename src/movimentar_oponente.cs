@@ -26,9 +26,8 @@ public class movimentar_oponente : MonoBehaviour
     {
         // Moves 0.3 units per frame, not scaled by deltaTime, so at 60 fps that is 18 units per
         // second.
-        float novoZ = gameObject.transform.position.z + 0.3f;
         Vector3 posicao = gameObject.transform.position;
-        posicao.z = novoZ;
+        posicao.z += 0.3f;
         gameObject.transform.position = posicao;
     }
 
